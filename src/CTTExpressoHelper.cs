@@ -176,7 +176,7 @@ namespace Integration.Fornecedores.CTTExpresso
                         if (umaCarta_Porte.Contra_Reembolso)
                             specials.Add(new SpecialService
                             {
-                                SpecialServiceType = umaCarta_Porte.CobrancaDinheiro ? SpecialServiceTypeValues.ReceivePaymentInCash : SpecialServiceTypeValues.ReceivePaymentInCheque,
+                                SpecialServiceType = umaCarta_Porte.CobrancaDinheiro ? SpecialServiceTypeValues.AgainstReimbursement : SpecialServiceTypeValues.NominativeCheck,
                                 Value = umaCarta_Porte.Valor
                             });
                         if (umaCarta_Porte.EntregaSabado)

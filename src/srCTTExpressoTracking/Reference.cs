@@ -348,6 +348,65 @@ namespace Integration.Fornecedores.CTTExpresso.srCTTExpressoTracking {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DadosEventosReturn", Namespace="http://schemas.datacontract.org/2004/07/BusinessEntities")]
+    [System.SerializableAttribute()]
+    public class DadosEventosReturn : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private DadosObjectosBE[] _ObjectosField;
+
+        private string[] _errosField;
+        
+        [global::System.ComponentModel.BrowsableAttribute(false)]
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public DadosObjectosBE[] _Objectos {
+            get {
+                return this._ObjectosField;
+            }
+            set {
+                if ((object.ReferenceEquals(this._ObjectosField, value) != true)) {
+                    this._ObjectosField = value;
+                    this.RaisePropertyChanged("_Objectos");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public string[] _erros {
+            get {
+                return this._errosField;
+            }
+            set {
+                if ((object.ReferenceEquals(this._errosField, value) != true)) {
+                    this._errosField = value;
+                    this.RaisePropertyChanged("_erros");
+                }
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DadosEventos_V2Return", Namespace="http://schemas.datacontract.org/2004/07/BusinessEntities")]
     [System.SerializableAttribute()]
     public class DadosEventos_V2Return : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
