@@ -351,7 +351,7 @@ namespace Integration.Fornecedores.CTTExpresso
             {
                 using (var httpClient = new HttpClient())
                 {
-                    httpClient.BaseAddress = new Uri("https://appserver.ctt.pt/CTT/screenservices/CTT/Deliveries/DeliveriesResults/DataActionDeliveriesResults");
+                    httpClient.BaseAddress = new Uri(ConfigurationManager.AppSettings["Transportes.Integration.Fornecedores.CTTEXPRESS.TRACKING.URL"] ?? "https://appserver.ctt.pt/CTT/screenservices/CTT/Deliveries/DeliveriesResults/DataActionDeliveriesResults");
                     httpClient.DefaultRequestHeaders.Accept.Clear();
                     httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
 
@@ -524,9 +524,10 @@ namespace Integration.Fornecedores.CTTExpresso
             bool retorno = false;
 
             string URLDonwload = "";
+            string site = ConfigurationManager.AppSettings["Transportes.Integration.Fornecedores.CTTEXPRESS.SITE.URL"] ?? "https://www.ctt.pt";
 
             // Ir buscar  o link
-            string url = $"https://www.ctt.pt/feapl_2/app/open/objectSearch/objectSearch.jspx?request_locale=en&objects={CartaPorte}#";
+            string url = $"{site}/feapl_2/app/open/objectSearch/objectSearch.jspx?request_locale=en&objects={CartaPorte}#";
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlWeb().Load(url);
 
             // Only anchors with an onclick attribute are considered. The document id is taken from
@@ -551,7 +552,7 @@ namespace Integration.Fornecedores.CTTExpresso
                             }
                     });
 
-                    URLDonwload = $"https://www.ctt.pt/feapl_2/app/open/pod/getDocument.jspx?id={id}&codObjecto={CartaPorte}&isLegacy=false";
+                    URLDonwload = $"{site}/feapl_2/app/open/pod/getDocument.jspx?id={id}&codObjecto={CartaPorte}&isLegacy=false";
                 }
             });
 
