@@ -89,8 +89,8 @@ namespace Integration.Fornecedores.CTTExpresso
             int SZ = 0;
             int PDT = 0;
 
-            // Outside Portugal the postal code is kept in CPDestino, but the line below writes
-            // only PDT and SZ, which stay 0.
+            // Outside Portugal the postal code is kept in CPDestino and written in the 4-digit
+            // postal code field; SZ stays 0.
             if (umaCarta_Porte.PaisDestinatario.ToLower() == "pt")
             {
                 // A Portuguese postal code is expected as "NNNN-NNN", 8 characters, e.g.
@@ -122,7 +122,7 @@ namespace Integration.Fornecedores.CTTExpresso
                     umaCarta_Porte.Para, //Empresa
                     umaCarta_Porte.Morada1Destinatario + " " + umaCarta_Porte.Morada2Destinatario, //Endereço
                     umaCarta_Porte.CidadeDestinatario,//Cidade
-                    PDT, //Código Postal a 4 digitos  Obrigatório para moradas de Portugal Continental, Regiões Autónomas das Ilhas dos Açores e da Madeira. 
+                    CPDestino ?? PDT.ToString(), //Código Postal a 4 digitos  Obrigatório para moradas de Portugal Continental, Regiões Autónomas das Ilhas dos Açores e da Madeira. 
                     SZ, //Código Postal a 3 digitos  Obrigatório para moradas de Portugal Continental, Regiões Autónomas das Ilhas dos Açores e da Madeira. 
                     umaCarta_Porte.Pedido_Documento_Observacoes, //Descrição do conteúdo  Não.
                     0,

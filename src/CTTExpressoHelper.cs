@@ -313,6 +313,7 @@ namespace Integration.Fornecedores.CTTExpresso
             // Account must hold a GUID string, or the constructor throws before any request is
             // made.
             DadosEventosReturn result = wsClient.GetEventosObjectos(new Guid(Account), CPs.ToArray());
+            wsClient.Close();
 
             if (result._erros != null && result._erros.Length > 0)
                 throw new Exception($"Erro ao carregar os estados no serviços dos CTTExpress: { string.Join("##", result._erros)}");
@@ -407,8 +408,8 @@ namespace Integration.Fornecedores.CTTExpresso
 
                 if (resposta.Headers.TryGetValues("Set-Cookie", out var cookies))
                 {
-                    // Only the first Set-Cookie header is inspected.
-                    var arrCookies = cookies.First().Split(';');
+                    // Every Set-Cookie header is inspected; the anti-forgery cookie may come after others.
+                    var arrCookies = cookies.SelectMany(c => c.Split(';'));
                     arrCookies.ToList().ForEach(str =>
                     {
                         if (str.StartsWith("__RequestVerificationToken="))

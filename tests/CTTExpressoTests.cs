@@ -136,7 +136,7 @@ namespace CTTExpresso.Tests
 
             Exportar(estrangeira, outra);
 
-            Assert.Equal(new[] { "CP2+1+3+10,46ue+Maria Silva++Loja do Porto+Rua das Flores 10 2 Esq+Porto+0+0++Livros+0+++0++ES+0++CP2++912345678+0+0+0+0+0" },
+            Assert.Equal(new[] { "CP2+1+3+10,46ue+Maria Silva++Loja do Porto+Rua das Flores 10 2 Esq+Porto+28001+0++Livros+0+++0++ES+0++CP2++912345678+0+0+0+0+0" },
                 File.ReadAllLines(Directory.GetFiles(StandIn.Recolha).Single()));
         }
 
