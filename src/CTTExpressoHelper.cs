@@ -52,8 +52,8 @@ namespace Integration.Fornecedores.CTTExpresso
 
                 using (var webService = new CTTShipmentProviderWSClient())
                 {
-                    string destinoZipCode = null;
-                    int destinoZipCode3 = 0, destinoZipCode4 = 0;
+                    string remetenteZipCode = null;
+                    int remetenteZipCode3 = 0, remetenteZipCode4 = 0;
 
                     // Portuguese postal codes have the form NNNN-NNN, which is why exactly 8
                     // characters are required. The first four digits and the last three are parsed
@@ -63,16 +63,16 @@ namespace Integration.Fornecedores.CTTExpresso
                     {
                         if (umaCarta_Porte.CodigoPostalRemetente.Length != 8)
                             throw new Exception("Código postal do remetente inválido");
-                        int.TryParse(umaCarta_Porte.CodigoPostalRemetente.Substring(0, 4), out destinoZipCode4);
-                        int.TryParse(umaCarta_Porte.CodigoPostalRemetente.Substring(5), out destinoZipCode3);
+                        int.TryParse(umaCarta_Porte.CodigoPostalRemetente.Substring(0, 4), out remetenteZipCode4);
+                        int.TryParse(umaCarta_Porte.CodigoPostalRemetente.Substring(5), out remetenteZipCode3);
                     }
                     else
                     {
-                        destinoZipCode = umaCarta_Porte.CodigoPostalRemetente;
+                        remetenteZipCode = umaCarta_Porte.CodigoPostalRemetente;
                     }
 
-                    string remetenteZipCode = null;
-                    int remetenteZipCode3 = 0, remetenteZipCode4 = 0;
+                    string destinoZipCode = null;
+                    int destinoZipCode3 = 0, destinoZipCode4 = 0;
 
                     // The receiver's postal code goes through the same NNNN-NNN check. A
                     // Portuguese code is sent as PTZipCode4/PTZipCode3, and any other code as
@@ -81,12 +81,12 @@ namespace Integration.Fornecedores.CTTExpresso
                     {
                         if (umaCarta_Porte.CodigoPostalDestinatario.Length != 8)
                             throw new Exception("Código postal do destinatário inválido");
-                        int.TryParse(umaCarta_Porte.CodigoPostalDestinatario.Substring(0, 4), out remetenteZipCode4);
-                        int.TryParse(umaCarta_Porte.CodigoPostalDestinatario.Substring(5), out remetenteZipCode3);
+                        int.TryParse(umaCarta_Porte.CodigoPostalDestinatario.Substring(0, 4), out destinoZipCode4);
+                        int.TryParse(umaCarta_Porte.CodigoPostalDestinatario.Substring(5), out destinoZipCode3);
                     }
                     else
                     {
-                        remetenteZipCode = umaCarta_Porte.CodigoPostalDestinatario;
+                        destinoZipCode = umaCarta_Porte.CodigoPostalDestinatario;
                     }
 
                     // The phone numbers are normalised to strings without spaces, so the
@@ -138,9 +138,9 @@ namespace Integration.Fornecedores.CTTExpresso
                             Name = umaCarta_Porte.NomeDestinatario,
                             ContactName = umaCarta_Porte.Para,
                             Address = $"{umaCarta_Porte.Morada1Destinatario} {umaCarta_Porte.Morada2Destinatario}".TrimEnd(Array.Empty<char>()),
-                            PTZipCode3 = remetenteZipCode3,
-                            PTZipCode4 = remetenteZipCode4,
-                            NonPTZipCode = remetenteZipCode,
+                            PTZipCode3 = destinoZipCode3,
+                            PTZipCode4 = destinoZipCode4,
+                            NonPTZipCode = destinoZipCode,
                             PTZipCodeLocation = umaCarta_Porte.PaisDestinatario.ToLower() == "pt" ? umaCarta_Porte.CidadeDestinatario : null,
                             NonPTZipCodeLocation = umaCarta_Porte.PaisDestinatario.ToLower() != "pt" ? umaCarta_Porte.CidadeDestinatario : null,
                             City = umaCarta_Porte.CidadeDestinatario,
@@ -208,26 +208,26 @@ namespace Integration.Fornecedores.CTTExpresso
                             {
                                 // The 100000000 base keeps the serial's leading zeros, and
                                 // GerarNumeroExpedicao strips the leading 1 again. For example,
-                                // serials 00000010 to 00000012 give intFim 100000010 and intInicio
+                                // serials 00000010 to 00000012 give intInicio 100000010 and intFim
                                 // 100000013. The loop then produces three labels: 00000010,
                                 // 00000011 and 00000012, each followed by its check digit.
-                                var intInicio = 100000001;
-                                var intFim = 100000000;
+                                var intFim = 100000001;
+                                var intInicio = 100000000;
                                 var intAux = 0;
                                 string prefixo = "", sufixo = "";
                                 prefixo = wsOutput.ShipmentData[0].FirstObject.Substring(0, 2);
                                 sufixo = wsOutput.ShipmentData[0].FirstObject.Substring(wsOutput.ShipmentData[0].FirstObject.Length - 2, 2);
                                 int.TryParse(wsOutput.ShipmentData[0].FirstObject.Substring(2, 8), out intAux);
-                                intFim += intAux;
-                                int.TryParse(wsOutput.ShipmentData[0].LastObject.Substring(2, 8), out intAux);
                                 intInicio += intAux;
+                                int.TryParse(wsOutput.ShipmentData[0].LastObject.Substring(2, 8), out intAux);
+                                intFim += intAux;
 
-                                for (; intFim < intInicio; intFim++)
+                                for (; intInicio < intFim; intInicio++)
                                 {
                                     DataRow row = retorno.NewRow();
                                     // Row IDs start at 1, because i was set to 1 just above.
                                     row[0] = i;
-                                    row[1] = $"{prefixo}{GerarNumeroExpedicao(intFim)}{sufixo}";
+                                    row[1] = $"{prefixo}{GerarNumeroExpedicao(intInicio)}{sufixo}";
                                     row[2] = null;
                                     retorno.Rows.Add(row);
                                     i++;
