@@ -137,7 +137,7 @@ namespace Integration.Fornecedores.CTTExpresso
                             Type = AddressTypeValues.Receiver,
                             Name = umaCarta_Porte.NomeDestinatario,
                             ContactName = umaCarta_Porte.Para,
-                            Address = $"{umaCarta_Porte.Morada1Destinatario} {umaCarta_Porte.Morada2Destinatario}".TrimEnd(Array.Empty<char>()),
+                            Address = $"{umaCarta_Porte.Morada1Destinatario} {umaCarta_Porte.Morada2Destinatario}".TrimEnd(),
                             PTZipCode3 = destinoZipCode3,
                             PTZipCode4 = destinoZipCode4,
                             NonPTZipCode = destinoZipCode,
@@ -564,8 +564,7 @@ namespace Integration.Fornecedores.CTTExpresso
                 {
                     string localFilename = Path.Combine(TempFolder, CartaPorte + ".pdf");
                     string localConvertedFilename = Path.Combine(UploadFolder, CartaPorte + ".jpg");
-                    string linkDownload = URLDonwload;
-                    webClient.DownloadFile(new Uri(linkDownload), localFilename);
+                    webClient.DownloadFile(new Uri(URLDonwload), localFilename);
                     retorno = Helpers.ConverterFicheiros(localFilename, localConvertedFilename);
                     File.Delete(localFilename);
                 }
