@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 namespace CTTExpressoExemplo
 {
     /// <summary>
-    /// Does the host's part for each job of the library: the export runner's and the company program's.
+    /// Does the host's part for each operation of the library: the export runner's and the company program's.
     /// </summary>
     public static class Program
     {
